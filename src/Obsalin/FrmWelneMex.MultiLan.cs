@@ -1,0 +1,117 @@
+using Obsalin.Interface;
+using SunnyUI;
+using System;
+using System.Collections.Generic;
+using static Obsalin.NbType;
+
+namespace Obsalin
+{
+    public partial class FrmWelneMex
+    {
+    }
+
+    public class AppSession
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { get; set; }
+
+        public string Category { get; set; }
+
+        public int TargetLimit { get; set; }
+
+        public bool IsDebug { get; set; }
+        
+        public bool IsLoadImage { get; set; }
+        
+        public int Page { get; set; }
+        
+        public int ScrollKe { get; set; }
+        
+        public bool IsProcessing { get; set; }
+       
+        public bool IsStopScroll { get; set; }
+
+        public AppSettings Config { get; set; }
+        
+        public List<LeadTarget> Targets { get; set; }
+        
+        public List<Lead> Results { get; set; }
+
+        public List<Log> Logs { get; set; }
+       
+        public List<string> ListIds { get; set; }
+        
+        public List<string> ListIdsStr { get; set; }
+       
+        public int JmlInsert { get; set; }
+        
+        public int JmlUpdate { get; set; }
+        
+        public int JmlIgnored { get; set; }
+
+        public DateTime LastUpdate { get; set; }
+        /// <summary>
+        /// Starts a session with empty text fields, no processing flags set, a target limit of 10,
+        /// paging at page 1 and zero counters.
+        /// </summary>
+        public AppSession(string code, string name, AppSettings cfg)
+        {
+            Code = code;
+
+            Name = name;
+
+            // Text fields start empty rather than null, so they can be compared or concatenated
+            // without null checks.
+            LastProcess = "";
+            SearchKeyword = "";
+            Category = "";
+
+            TargetLimit = 10;
+
+            IsDebug = false;
+            
+            IsLoadImage = false;
+
+            Page = 1;
+
+            ScrollKe = 1;
+
+            IsProcessing = false;
+
+            IsStopScroll = false;
+
+            Config = cfg;
+
+            // Every list starts empty, so callers can add to them straight away.
+            Targets = new List<LeadTarget>();
+            Results = new List<Lead>();
+            Logs = new List<Log>();
+            ListIds = new List<string>();
+            ListIdsStr = new List<string>();
+
+            JmlInsert = 0;
+            JmlUpdate = 0;
+            JmlIgnored = 0;
+
+            LastUpdate = DateTime.UtcNow;
+        }
+
+        /// <summary>
+        /// Stores the given list references as they are, including null, so later changes the
+        /// caller makes to them show here. Counters and collected ids keep their values.
+        /// </summary>
+        public void SetData(List<Lead> results, List<Log> logs)
+        {
+            Results = results;
+            Logs = logs;
+            LastUpdate = DateTime.UtcNow;
+        }
+    }
+
+    public class OlxUser
+    {
+        public OlxUserData data { get; set; }
+    }
+}
