@@ -1,7 +1,6 @@
 using System.Drawing.Drawing2D;
 using System.Threading.Tasks;
 using System.Windows.Forms.VisualStyles;
-using Serenity.Services;
 
 namespace Obsalin
 {

@@ -1,9 +1,7 @@
 using AngleSharp;
 using AngleSharp.Dom;
 using AngleSharp.Html.Dom;
-using Mapster;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.Core.DevToolsProtocolExtension;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Obsalin.Shared;

@@ -13,21 +13,26 @@ namespace Obsalin
 			BtnContinue.Visible = false;
 			if (Session.LastProcess == global::Module1.SERT("", 1682743765))
 			{
-				Category.Enabled = false;
-				LimitResults.Enabled = false;
-				SaveToList.Enabled = false;
-				BtnOtherOptions.Enabled = false;
-				BtnActions.Enabled = false;
-				Progres.Visible = true;
-				BtnExportToExcel.Visible = false;
-				Session.IsProcessing = true;
+				SetRunningState();
 				Session.IsStopScroll = true;
-				BtnProses.Text = BaseConfig<TranslationText>.Current.Stop;
-				BtnProses.Enabled = true;
-				timerSaveSetting.Enabled = true;
-				timerSaveToDb.Enabled = true;
 				GetDetail();
 			}
+		}
+
+		private void SetRunningState()
+		{
+			Category.Enabled = false;
+			LimitResults.Enabled = false;
+			SaveToList.Enabled = false;
+			BtnOtherOptions.Enabled = false;
+			BtnActions.Enabled = false;
+			Progres.Visible = true;
+			BtnExportToExcel.Visible = false;
+			Session.IsProcessing = true;
+			BtnProses.Text = BaseConfig<TranslationText>.Current.Stop;
+			BtnProses.Enabled = true;
+			timerSaveSetting.Enabled = true;
+			timerSaveToDb.Enabled = true;
 		}
 
 		private void HideWaitingIndicator()
