@@ -9,8 +9,7 @@ namespace Obsalin.Shared
         /// <summary>A whole number from min to max, both included.</summary>
         public int RandomNumber(int min, int max)
         {
-            lock (Random)
-                return Random.Next(min, max + 1);
+            return Random.Next(min, max + 1);
         }
     }
 }
