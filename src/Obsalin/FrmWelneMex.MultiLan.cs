@@ -91,11 +91,14 @@ namespace Obsalin
             return ScrollAndLoadList();
         }
 
+        /// <summary>Makes the browser ready once: its filters, then Driver.</summary>
         private async Task PrepareBrowser()
         {
+            if (Driver != null)
+                return;
             await Browser.EnsureCoreWebView2Async();
             LoadFilterUrls();
-            Driver ??= await Browser.CoreWebView2.CreateDevToolsContextAsync();
+            Driver = await Browser.CoreWebView2.CreateDevToolsContextAsync();
         }
 
         /// <summary>Opens the address; the task ends when the page is read.</summary>
@@ -140,8 +143,7 @@ namespace Obsalin
         {
             try
             {
-                if (Driver == null)
-                    await PrepareBrowser();
+                await PrepareBrowser();
                 var targets = Session.Targets.Where(t => !t.IsDone).ToList();
                 Progres.Value = 0;
                 Progres.Maximum = targets.Count;
