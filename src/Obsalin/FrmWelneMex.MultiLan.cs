@@ -174,7 +174,7 @@ namespace Obsalin
                     }
                     Result.ShowDatas();
                     target.IsDone = true;
-                    DecreaseProgress();
+                    IncreaseProgress();
                 }
                 AddLog($"Inserted {Session.JmlInsert}, updated {Session.JmlUpdate}, ignored {Session.JmlIgnored}.", "Info", true);
                 StopScrape();

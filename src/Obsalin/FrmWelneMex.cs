@@ -72,7 +72,7 @@ namespace Obsalin
 			SaveSession(false);
 		}
 
-		private void DecreaseProgress()
+		private void IncreaseProgress()
 		{
 			Progres.Value = Progres.Value + 1;
 		}
