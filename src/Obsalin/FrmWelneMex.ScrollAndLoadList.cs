@@ -28,9 +28,9 @@ namespace Obsalin
                 if (Session.IsStopScroll == false)
                 {
                     step = 3;
-                    int ms = new RandomGenerator().RandomNumber(Session.Config.IntervalListMin, Session.Config.IntervalListMax);
-                    ShowWaiting(ms);
-                    await Task.Delay(ms * 1000);
+                    int seconds = new RandomGenerator().RandomNumber(Session.Config.IntervalListMin, Session.Config.IntervalListMax);
+                    ShowWaiting(seconds);
+                    await Task.Delay(seconds * 1000);
                     step = 4;
                     var node = await Driver.FindElementSafe(Module1.SERT("MCSK", 400072772), true);
                     if (node == null)
@@ -113,9 +113,9 @@ namespace Obsalin
                                 if (shownext != null)
                                 {
                                     step = 16;
-                                    int ms = new RandomGenerator().RandomNumber(Session.Config.IntervalNextPageMin, Session.Config.IntervalNextPageMax);
-                                    ShowWaiting(ms);
-                                    await Task.Delay(ms * 1000);
+                                    int seconds = new RandomGenerator().RandomNumber(Session.Config.IntervalNextPageMin, Session.Config.IntervalNextPageMax);
+                                    ShowWaiting(seconds);
+                                    await Task.Delay(seconds * 1000);
                                     if (Session.IsProcessing == false)
                                         return;
                                     step = 17;
@@ -123,9 +123,9 @@ namespace Obsalin
                                     await shownext.ScrollIntoViewIfNeededAsync();
                                     await shownext.ClickAsync();
                                     step = 18;
-                                    int ms2 = new RandomGenerator().RandomNumber(Session.Config.IntervalNextPageMin, Session.Config.IntervalNextPageMax);
-                                    ShowWaiting(ms2);
-                                    await Task.Delay(ms2 * 1000);
+                                    int secondsAfterClick = new RandomGenerator().RandomNumber(Session.Config.IntervalNextPageMin, Session.Config.IntervalNextPageMax);
+                                    ShowWaiting(secondsAfterClick);
+                                    await Task.Delay(secondsAfterClick * 1000);
                                 }
                                 else
                                 {
