@@ -7,14 +7,12 @@ namespace Obsalin
     public class AppPlugin : IPlugin2
     {
         public readonly Account Account;
-        public readonly FrmWelneMex
- FrmPlugin;
+        public readonly FrmWelneMex FrmPlugin;
         public readonly FrmTemplate FrmTemplate;
         public AppPlugin(Account account, dynamic frmMenu)
         {
             Account = account;
-            FrmPlugin = new FrmWelneMex
-(account, frmMenu);
+            FrmPlugin = new FrmWelneMex(account, frmMenu);
             // The template receives FrmPlugin, so the plugin form must be created first.
             FrmTemplate = new FrmTemplate(account, frmMenu, FrmPlugin);
         }
@@ -25,8 +23,7 @@ namespace Obsalin
             return Account.Code + global::Module1.SERT("䡒", 880167035) + Account.Id;
         }
 
-        public FrmTemplate
-            PluginForm()
+        public FrmTemplate PluginForm()
         {
             return FrmTemplate;
         }
@@ -34,8 +31,7 @@ namespace Obsalin
         /// <summary>
         /// Nothing is awaited, so this runs synchronously and returns an already completed task.
         /// </summary>
-        public async Task
-            Start()
+        public async Task Start()
         {
             FrmPlugin.Start();
         }
