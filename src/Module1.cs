@@ -9,10 +9,9 @@ internal class Module1
         if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)
             return null;
         StringBuilder builder = new StringBuilder();
-        string source = text;
-        for (int i = 0; i < source.Length; i++)
+        for (int i = 0; i < text.Length; i++)
         {
-            char current = source[i];
+            char current = text[i];
             // The cast keeps only the low 16 bits of the XOR result.
             builder.Append((char)(current ^ key));
         }
