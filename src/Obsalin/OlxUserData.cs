@@ -10,7 +10,7 @@ namespace Obsalin
     public class OlxUserData
     {
     /// <summary>
-    /// Never hides each backing field in the debugger, so every value shows once, under its
+    /// Hides each backing field in the debugger, so every value shows once, under its
     /// property.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
